@@ -1,0 +1,11 @@
+namespace BrineNix.ToolBox.Model.Data
+{
+    /// <summary>
+    /// Server reply that carries only a status flag and info text.
+    /// </summary>
+    public class ClientTokenResult
+    {
+        public bool status { get; set; }
+        public string info { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace BrineNix.ToolBox.Model.Data
+{
+    /// <summary>
+    /// The class name differs from its file name. CommentsResult.Data holds these.
+    /// </summary>
+    public class CommentDetails
+    {
+        public string FlorilegiumName { get; set; }
+        public string CommentUserName { get; set; }
+        public string Content { get; set; }
+        public DateTime CommentTime { get; set; }
+        public string FlorilegiumUrl { get; set; }
+    }
+}

@@ -78,5 +78,17 @@ namespace BrineNix.ToolBox.Model
             }
             return notice;
         }
+
+        /// <summary>
+        /// The first item of a list, or a new T where the list is null or empty
+        /// </summary>
+        public static T MapsToOne<T>(this List<T> list) where T : new()
+        {
+            if (list != null && list.Count > 0)
+            {
+                return list[0];
+            }
+            return new T();
+        }
     }
 }

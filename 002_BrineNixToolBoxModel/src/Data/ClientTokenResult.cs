@@ -7,5 +7,9 @@ namespace BrineNix.ToolBox.Model.Data
     {
         public bool status { get; set; }
         public string info { get; set; }
+        /// <summary>
+        /// 客户端授权码
+        /// </summary>
+        public string authCode { get; set; }
     }
 }

@@ -21,5 +21,15 @@ namespace BrineNix.ToolBox.Model.Data
         public bool status { get; set; }
 
         public string info { get; set; }
+
+        /// <summary>
+        /// 授权码或报告编号
+        /// </summary>
+        public string authCode { get; set; }
+
+        /// <summary>
+        /// 工具详细
+        /// </summary>
+        public ToolDetails Tool { get; set; }
     }
 }

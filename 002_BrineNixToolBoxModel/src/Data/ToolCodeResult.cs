@@ -24,5 +24,10 @@ namespace BrineNix.ToolBox.Model.Data
         /// 工具是免费的描述
         /// </summary>
         public string ext { get; set; }
+
+        /// <summary>
+        /// 客户端授权码
+        /// </summary>
+        public string authCode { get; set; }
     }
 }

@@ -13,6 +13,7 @@ namespace BrineNix.ToolBox.Model.Data
         private List<Tool> _Tools;
         private bool _status;
         private string _info;
+        private string _Keyword;
 
         /// <summary>
         /// 获取或设置 ： 工具列表
@@ -38,6 +39,14 @@ namespace BrineNix.ToolBox.Model.Data
         {
             get { return this._info; }
             set { this._info = value; }
+        }
+        /// <summary>
+        /// 获取或设置 ： 搜索关键字
+        /// </summary>
+        public string Keyword
+        {
+            get { return this._Keyword; }
+            set { this._Keyword = value; }
         }
     }
 }

@@ -80,5 +80,80 @@ namespace BrineNix.ToolBox.Model.Entity
         /// </summary>
         public string J_url { get; set; }
 
+        /// <summary>
+        /// Whether the reply succeeded
+        /// </summary>
+        public bool status { get; set; }
+
+        /// <summary>
+        /// Reply message
+        /// </summary>
+        public string info { get; set; }
+
+        /// <summary>
+        /// Tool TID
+        /// </summary>
+        public int TID { get; set; }
+
+        /// <summary>
+        /// Version number
+        /// </summary>
+        public string Version { get; set; }
+
+        /// <summary>
+        /// 上传时间
+        /// </summary>
+        public string UploadDate { get; set; }
+
+        /// <summary>
+        /// 上传者
+        /// </summary>
+        public string UploadUser { get; set; }
+
+        /// <summary>
+        /// 下载地址
+        /// </summary>
+        public string DownUrl { get; set; }
+
+        /// <summary>
+        /// 下载次数
+        /// </summary>
+        public int DownNum { get; set; }
+
+        /// <summary>
+        /// 500宽图片
+        /// </summary>
+        public string Image_500_W { get; set; }
+
+        /// <summary>
+        /// 200宽图片
+        /// </summary>
+        public string Image_200_W { get; set; }
+
+        /// <summary>
+        /// 70高图片
+        /// </summary>
+        public string Image_70_H { get; set; }
+
+        /// <summary>
+        /// 附加数据
+        /// </summary>
+        public string ExtraData { get; set; }
+
+        /// <summary>
+        /// 更新说明
+        /// </summary>
+        public string ReleaseNotes { get; set; }
+
+        /// <summary>
+        /// 工具大小
+        /// </summary>
+        public string Size { get; set; }
+
+        /// <summary>
+        /// 使用说明
+        /// </summary>
+        public string Instruction { get; set; }
+
     }
 }

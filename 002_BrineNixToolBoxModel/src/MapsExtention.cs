@@ -43,9 +43,19 @@ namespace BrineNix.ToolBox.Model
         public static Tool MapsTo(this ToolDto dto)
         {
 
-            // A new Tool is returned on every call, even for a null dto.
+            // A new Tool is returned on every call, even for a null dto; a dto's fields are
+            // carried over.
             Tool tool = new Tool() { };
-
+            if (dto != null)
+            {
+                tool.UsingId = dto.UsingId;
+                tool.TID = dto.TId;
+                tool.Name = dto.Name;
+                tool.Ico = dto.Ico;
+                tool.Summary = dto.Summary;
+                tool.Version = dto.Version;
+                tool.Category = dto.Category;
+            }
             return tool;
         }
 

@@ -132,6 +132,7 @@ namespace BrineNix.ToolBox.Model.Repository
                 string url = EncryptHelper.Decrypt(TKUrl) + "AbblTool/Client/SearchTool";
                 IDictionary<string, string> dicParams = new Dictionary<string, string>();
                 dicParams.Add("token", value);
+                dicParams.Add("keyword", keyword);
                 HttpWebResponse httpResponse = HttpHelper.PostHttpResponse(url, null, dicParams);
                 Stream stream = httpResponse.GetResponseStream();
                 StreamReader reader = new StreamReader(stream, Encoding.UTF8);

@@ -51,7 +51,7 @@ namespace ToolBoxExample
                 var sent = await ToolRepository.SendError(token, "ToolBoxExample test report", url);
                 Console.WriteLine("7 SendError: status {0}, authCode {1}, info {2}", sent.status, sent.authCode, sent.info);
 
-                string usingId = own.Tools == null ? "0" : own.Tools.Where(t => t.TID.ToString() == id).Select(t => t.UsingId.ToString()).DefaultIfEmpty("0").First();
+                string usingId = (own.Tools?.FirstOrDefault(t => t.TID.ToString() == id)?.UsingId ?? 0).ToString();
                 var use = await ToolRepository.GetErrorInfo(token, usingId, id, url);
                 Console.WriteLine("8 GetErrorInfo: status {0}, ToolID {1}, info {2}", use.status, use.ToolID, use.info);
                 return 0;

@@ -135,18 +135,20 @@ namespace BrineNix.ToolBox.Model.Repository
                 dicParams.Add("keyword", keyword);
                 HttpWebResponse httpResponse = HttpHelper.PostHttpResponse(url, null, dicParams);
                 Stream stream = httpResponse.GetResponseStream();
-                StreamReader reader = new StreamReader(stream, Encoding.UTF8);
-                string json = reader.ReadToEnd();
-                DataResult result = serializer.Deserialize<DataResult>(json);
-                kit.Keyword = keyword;
-                kit.status = result.status;
-                if (kit.status)
+                using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
                 {
-                    kit.Tools = result.Tools;
-                }
-                else
-                {
-                    kit.info = result.info;
+                    string json = reader.ReadToEnd();
+                    DataResult result = serializer.Deserialize<DataResult>(json);
+                    kit.Keyword = keyword;
+                    kit.status = result.status;
+                    if (kit.status)
+                    {
+                        kit.Tools = result.Tools;
+                    }
+                    else
+                    {
+                        kit.info = result.info;
+                    }
                 }
 
                 return kit;
@@ -170,9 +172,11 @@ namespace BrineNix.ToolBox.Model.Repository
                 dicParams.Add("token", value);
                 HttpWebResponse httpResponse = HttpHelper.PostHttpResponse(url, null, dicParams);
                 Stream stream = httpResponse.GetResponseStream();
-                StreamReader reader = new StreamReader(stream, Encoding.UTF8);
-                string json = reader.ReadToEnd();
-                kit = serializer.Deserialize<ToolNumResult>(json);
+                using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
+                {
+                    string json = reader.ReadToEnd();
+                    kit = serializer.Deserialize<ToolNumResult>(json);
+                }
 
                 return kit;
             });
@@ -194,9 +198,11 @@ namespace BrineNix.ToolBox.Model.Repository
                 dicParams.Add("token", value);
                 HttpWebResponse httpResponse = HttpHelper.PostHttpResponse(url, null, dicParams);
                 Stream stream = httpResponse.GetResponseStream();
-                StreamReader reader = new StreamReader(stream, Encoding.UTF8);
-                string json = reader.ReadToEnd();
-                kit = serializer.Deserialize<UploadCheckResult>(json);
+                using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
+                {
+                    string json = reader.ReadToEnd();
+                    kit = serializer.Deserialize<UploadCheckResult>(json);
+                }
                 return kit;
             });
         }
@@ -218,31 +224,33 @@ namespace BrineNix.ToolBox.Model.Repository
                 dicParams.Add("id", value);
                 HttpWebResponse httpResponse = HttpHelper.PostHttpResponse(url, null, dicParams);
                 Stream stream = httpResponse.GetResponseStream();
-                StreamReader reader = new StreamReader(stream, Encoding.UTF8);
-                string json = reader.ReadToEnd();
-                DataResult result = serializer.Deserialize<DataResult>(json);
-                kit.status = result.status;
-                if (kit.status)
+                using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
                 {
-                    kit.TID = result.Tool.TID;
-                    kit.Name = result.Tool.Name;
-                    kit.Version = result.Tool.Version;
-                    kit.UploadDate = result.Tool.UploadDate;
-                    kit.UploadUser = result.Tool.UploadUser;
-                    kit.DownUrl = result.Tool.DownUrl;
-                    kit.DownNum = result.Tool.DownNum;
-                    kit.Image_500_W = result.Tool.Image_500_W;
-                    kit.Image_200_W = result.Tool.Image_200_W;
-                    kit.Image_70_H = result.Tool.Image_70_H;
-                    kit.ExtraData = result.Tool.ExtraData;
-                    kit.ReleaseNotes = result.Tool.ReleaseNotes;
-                    kit.Size = result.Tool.Size;
-                    kit.Instruction = result.Tool.Instruction;
-                    kit.Category = result.Tool.Category;
-                }
-                else
-                {
-                    kit.info = result.info;
+                    string json = reader.ReadToEnd();
+                    DataResult result = serializer.Deserialize<DataResult>(json);
+                    kit.status = result.status;
+                    if (kit.status)
+                    {
+                        kit.TID = result.Tool.TID;
+                        kit.Name = result.Tool.Name;
+                        kit.Version = result.Tool.Version;
+                        kit.UploadDate = result.Tool.UploadDate;
+                        kit.UploadUser = result.Tool.UploadUser;
+                        kit.DownUrl = result.Tool.DownUrl;
+                        kit.DownNum = result.Tool.DownNum;
+                        kit.Image_500_W = result.Tool.Image_500_W;
+                        kit.Image_200_W = result.Tool.Image_200_W;
+                        kit.Image_70_H = result.Tool.Image_70_H;
+                        kit.ExtraData = result.Tool.ExtraData;
+                        kit.ReleaseNotes = result.Tool.ReleaseNotes;
+                        kit.Size = result.Tool.Size;
+                        kit.Instruction = result.Tool.Instruction;
+                        kit.Category = result.Tool.Category;
+                    }
+                    else
+                    {
+                        kit.info = result.info;
+                    }
                 }
                 return kit;
             });
@@ -264,11 +272,13 @@ namespace BrineNix.ToolBox.Model.Repository
 
                 HttpWebResponse httpResponse = HttpHelper.PostHttpResponse(url, null, dicParams);
                 Stream stream = httpResponse.GetResponseStream();
-                StreamReader reader = new StreamReader(stream, Encoding.UTF8);
-                string json = reader.ReadToEnd();
-                ToolCodeResult result = serializer.Deserialize<ToolCodeResult>(json);
-                kit.status = result.status;
-                kit.authCode = result.authCode;
+                using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
+                {
+                    string json = reader.ReadToEnd();
+                    ToolCodeResult result = serializer.Deserialize<ToolCodeResult>(json);
+                    kit.status = result.status;
+                    kit.authCode = result.authCode;
+                }
                 return kit;
             });
         }

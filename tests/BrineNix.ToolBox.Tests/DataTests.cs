@@ -15,7 +15,7 @@ namespace BrineNix.ToolBox.Tests
         [InlineData(2, 30.5, "还剩1天6小时报名截止")]
         [InlineData(2, 5.5, "还剩5小时报名截止")]
         [InlineData(2, -30.5, "报名已截止1天6小时！")]
-        [InlineData(2, 0.5, "报名已截止")]
+        [InlineData(2, -0.5, "报名已截止")]
         public void TaskDetails_ShowTxt_ForSignUpStatus(int status, double hoursAhead, string expected)
         {
             DateTime at = DateTime.Now.AddHours(hoursAhead);

@@ -66,9 +66,9 @@ namespace BrineNix.ToolBox.Model.Data
                     _ShowTxt = "还有" + m_sb / 24 + "天" + m_sb % 24 + "小时报名";
                 else
                     _ShowTxt = "还有" + m_sb % 24 + "小时报名";
-                // This is checked last, so it overrides the text above when within one hour of
-                // BeginTime on either side.
-                if (m_sb == 0)
+                // This is checked last, so it overrides the text above from one hour before
+                // BeginTime on.
+                if (m_sb <= 0)
                     _ShowTxt = "已开始报名";
             }
             else if (TaskStatus == 2)//报名中
@@ -76,7 +76,7 @@ namespace BrineNix.ToolBox.Model.Data
                 // Same truncation applies here. For example, -30 hours takes the first branch and
                 // shows 1 day 6 hours past the deadline.
                 int m_sb = (int)(EndTime.Subtract(DateTime.Now).TotalHours);
-                if (m_sb / 24 <= 0 && m_sb % 24 < 0)
+                if (m_sb < 0)
                 {
                     _ShowTxt = "报名已截止" + Math.Abs(m_sb / 24) + "天"
                         + Math.Abs(m_sb % 24) + "小时！";
@@ -85,9 +85,9 @@ namespace BrineNix.ToolBox.Model.Data
                     _ShowTxt = "还剩" + m_sb / 24 + "天" + m_sb % 24 + "小时报名截止";
                 else
                     _ShowTxt = "还剩" + m_sb % 24 + "小时报名截止";
-                // Less than one hour either side of EndTime truncates to 0 and shows the closed
-                // text.
-                if (m_sb == 0)
+                // Less than one hour after EndTime truncates to 0 and shows the closed text; less
+                // than one hour before it shows 0 hours left.
+                if (m_sb == 0 && EndTime <= DateTime.Now)
                     _ShowTxt = "报名已截止";
 
             }

@@ -44,11 +44,11 @@ namespace BrineNix.ToolBox.Model.Entity
                 // Non-numeric text throws FormatException each time the property is read.
                 var date = Convert.ToDouble(update_time);
                 
-                // The epoch is taken as UTC and shifted to local time. For example, "86400" read
-                // at UTC+8 gives "1970-01-02 08:00".
-                var dateTimeStart = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
+                // The seconds are added to the UTC epoch and the result shifted to local time with
+                // the offset of that date. For example, "86400" read at UTC+8 gives "1970-01-02 08:00".
+                var dateTimeStart = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                 
-                var dataTime = dateTimeStart.AddSeconds(date);
+                var dataTime = dateTimeStart.AddSeconds(date).ToLocalTime();
                 var res = dataTime.ToString("yyyy-MM-dd HH:mm");
                 return res;
             }
@@ -71,9 +71,9 @@ namespace BrineNix.ToolBox.Model.Entity
                 // precision.
                 var date = Convert.ToDouble(create_time);
 
-                var dateTimeStart = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
+                var dateTimeStart = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-                var dataTime = dateTimeStart.AddSeconds(date);
+                var dataTime = dateTimeStart.AddSeconds(date).ToLocalTime();
                 var res = dataTime.ToString("yyyy-MM-dd HH:mm");
                 return res;
             }
@@ -95,9 +95,9 @@ namespace BrineNix.ToolBox.Model.Entity
                 // precision.
                 var date = Convert.ToDouble(expire_time);
 
-                var dateTimeStart = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
+                var dateTimeStart = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-                var dataTime = dateTimeStart.AddSeconds(date);
+                var dataTime = dateTimeStart.AddSeconds(date).ToLocalTime();
                 var res = dataTime.ToString("yyyy-MM-dd HH:mm");
                 return res;
             }
@@ -167,11 +167,10 @@ namespace BrineNix.ToolBox.Model.Entity
         {
             get 
             {
-                // Null is not equal to string.Empty, so a null Category still takes this branch.
-                // Name "Brush" with Category "Paint" gives "Brush ( Paint )". The whole text is
-                // used as a format string, so a brace in Name or Category throws FormatException.
-                if (this.Name != string.Empty && this.Category != string.Empty)
-                    return string.Format(this.Name+" ( " + this.Category + " )");
+                // A null or empty Category gives the name alone.
+                // Name "Brush" with Category "Paint" gives "Brush ( Paint )".
+                if (this.Name != string.Empty && !string.IsNullOrEmpty(this.Category))
+                    return this.Name+" ( " + this.Category + " )";
                 else
                     return this.Name;
             }
@@ -191,10 +190,9 @@ namespace BrineNix.ToolBox.Model.Entity
         {
             get
             {
-                // Category "Paint" gives "租期中-Paint )". A null Category also takes this branch and
-                // gives "租期中- )".
-                if (this.Category != string.Empty)
-                    return string.Format("租期中-" + this.Category + " )");
+                // Category "Paint" gives "租期中-Paint )". A null or empty Category gives "租期中".
+                if (!string.IsNullOrEmpty(this.Category))
+                    return "租期中-" + this.Category + " )";
                 else
                     return string.Format("租期中");
             }
@@ -215,8 +213,8 @@ namespace BrineNix.ToolBox.Model.Entity
             get
             {
                 // Only Category is tested. A null Name adds nothing to the text.
-                if (this.Category != string.Empty)
-                    return string.Format("租期中（套件）" + this.Name + " ( " + this.Category + " )");
+                if (!string.IsNullOrEmpty(this.Category))
+                    return "租期中（套件）" + this.Name + " ( " + this.Category + " )";
                 else
                     return string.Format("租期中");
             }

@@ -61,33 +61,33 @@ namespace BrineNix.ToolBox.Model.Data
             if (TaskStatus == 1)//待报名
             {
                 // The cast truncates toward zero: 50.7 hours gives 50, shown as 2 days 2 hours.
-                int m_sb = (int)(BeginTime.Subtract(DateTime.Now).TotalHours);//还有多少时间开始
-                if (m_sb / 24 > 0)
-                    _ShowTxt = "还有" + m_sb / 24 + "天" + m_sb % 24 + "小时报名";
+                int hours = (int)(BeginTime.Subtract(DateTime.Now).TotalHours);//还有多少时间开始
+                if (hours / 24 > 0)
+                    _ShowTxt = "还有" + hours / 24 + "天" + hours % 24 + "小时报名";
                 else
-                    _ShowTxt = "还有" + m_sb % 24 + "小时报名";
+                    _ShowTxt = "还有" + hours % 24 + "小时报名";
                 // This is checked last, so it overrides the text above from one hour before
                 // BeginTime on.
-                if (m_sb <= 0)
+                if (hours <= 0)
                     _ShowTxt = "已开始报名";
             }
             else if (TaskStatus == 2)//报名中
             {
                 // Same truncation applies here. For example, -30 hours takes the first branch and
                 // shows 1 day 6 hours past the deadline.
-                int m_sb = (int)(EndTime.Subtract(DateTime.Now).TotalHours);
-                if (m_sb < 0)
+                int hours = (int)(EndTime.Subtract(DateTime.Now).TotalHours);
+                if (hours < 0)
                 {
-                    _ShowTxt = "报名已截止" + Math.Abs(m_sb / 24) + "天"
-                        + Math.Abs(m_sb % 24) + "小时！";
+                    _ShowTxt = "报名已截止" + Math.Abs(hours / 24) + "天"
+                        + Math.Abs(hours % 24) + "小时！";
                 }
-                else if (m_sb / 24 > 0)
-                    _ShowTxt = "还剩" + m_sb / 24 + "天" + m_sb % 24 + "小时报名截止";
+                else if (hours / 24 > 0)
+                    _ShowTxt = "还剩" + hours / 24 + "天" + hours % 24 + "小时报名截止";
                 else
-                    _ShowTxt = "还剩" + m_sb % 24 + "小时报名截止";
+                    _ShowTxt = "还剩" + hours % 24 + "小时报名截止";
                 // Less than one hour after EndTime truncates to 0 and shows the closed text; less
                 // than one hour before it shows 0 hours left.
-                if (m_sb == 0 && EndTime <= DateTime.Now)
+                if (hours == 0 && EndTime <= DateTime.Now)
                     _ShowTxt = "报名已截止";
 
             }

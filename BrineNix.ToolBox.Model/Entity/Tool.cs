@@ -42,15 +42,14 @@ namespace BrineNix.ToolBox.Model.Entity
             {
                 // The value is Unix seconds as text. Null converts to 0 and shows the epoch.
                 // Non-numeric text throws FormatException each time the property is read.
-                var date = Convert.ToDouble(update_time);
+                var seconds = Convert.ToDouble(update_time);
                 
                 // The seconds are added to the UTC epoch and the result shifted to local time with
                 // the offset of that date. For example, "86400" read at UTC+8 gives "1970-01-02 08:00".
                 var dateTimeStart = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                 
-                var dataTime = dateTimeStart.AddSeconds(date).ToLocalTime();
-                var res = dataTime.ToString("yyyy-MM-dd HH:mm");
-                return res;
+                var dateTime = dateTimeStart.AddSeconds(seconds).ToLocalTime();
+                return dateTime.ToString("yyyy-MM-dd HH:mm");
             }
            
         }
@@ -69,13 +68,12 @@ namespace BrineNix.ToolBox.Model.Entity
             {
                 // Same conversion as update_timeString: Unix seconds, local time, minute
                 // precision.
-                var date = Convert.ToDouble(create_time);
+                var seconds = Convert.ToDouble(create_time);
 
                 var dateTimeStart = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-                var dataTime = dateTimeStart.AddSeconds(date).ToLocalTime();
-                var res = dataTime.ToString("yyyy-MM-dd HH:mm");
-                return res;
+                var dateTime = dateTimeStart.AddSeconds(seconds).ToLocalTime();
+                return dateTime.ToString("yyyy-MM-dd HH:mm");
             }
 
         }
@@ -93,13 +91,12 @@ namespace BrineNix.ToolBox.Model.Entity
             {
                 // Same conversion as update_timeString: Unix seconds, local time, minute
                 // precision.
-                var date = Convert.ToDouble(expire_time);
+                var seconds = Convert.ToDouble(expire_time);
 
                 var dateTimeStart = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-                var dataTime = dateTimeStart.AddSeconds(date).ToLocalTime();
-                var res = dataTime.ToString("yyyy-MM-dd HH:mm");
-                return res;
+                var dateTime = dateTimeStart.AddSeconds(seconds).ToLocalTime();
+                return dateTime.ToString("yyyy-MM-dd HH:mm");
             }
 
         }

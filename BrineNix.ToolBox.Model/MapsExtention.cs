@@ -45,7 +45,7 @@ namespace BrineNix.ToolBox.Model
 
             // A new Tool is returned on every call, even for a null dto; a dto's fields are
             // carried over.
-            Tool tool = new Tool() { };
+            Tool tool = new Tool();
             if (dto != null)
             {
                 tool.UsingId = dto.UsingId;
@@ -59,17 +59,17 @@ namespace BrineNix.ToolBox.Model
             return tool;
         }
 
-        public static List<Notice> MapsToList(this List<NoticeDto> toolDtos)
+        public static List<Notice> MapsToList(this List<NoticeDto> noticeDtos)
         {
 
             // A null or empty input gives an empty list, never null.
             List<Notice> notices = new List<Notice>();
 
-            if (toolDtos != null && toolDtos.Count > 0)
+            if (noticeDtos != null && noticeDtos.Count > 0)
             {
-                foreach (NoticeDto toolDto in toolDtos)
+                foreach (NoticeDto noticeDto in noticeDtos)
                 {
-                    Notice notice = toolDto.MapsTo();
+                    Notice notice = noticeDto.MapsTo();
                     notices.Add(notice);
                 }
             }

@@ -49,11 +49,11 @@ namespace BrineNix.ToolBox.Model.Repository
                     {
                         tools = result.Tools;
                         histories = result.Log;
-                        histories = histories.OrderByDescending(num => num.TID).ToList();
+                        histories = histories.OrderByDescending(tool => tool.TID).ToList();
                         developers = result.Developer;
-                        developers = developers.OrderByDescending(num => num.TID).ToList();
+                        developers = developers.OrderByDescending(tool => tool.TID).ToList();
                         recommends = result.Recommend;
-                        recommends = recommends.OrderByDescending(num => num.TID).ToList();
+                        recommends = recommends.OrderByDescending(tool => tool.TID).ToList();
                         notices = result.Notice;
                         kit.Tools = tools;
                         kit.Developers = developers;

@@ -3,7 +3,7 @@ using System;
 namespace BrineNix.ToolBox.Model.Data
 {
     /// <summary>
-    /// The class name differs from its file name. CommentsResult.Data holds these.
+    /// CommentsResult.Data holds these.
     /// </summary>
     public class CommentDetails
     {

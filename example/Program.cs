@@ -9,7 +9,7 @@ using BrineNix.ToolBox.Model.Repository;
 namespace ToolBoxExample
 {
     /// <summary>
-    /// Calls the tool-station jobs in turn: ToolBoxExample.exe URL TOKEN KEYWORD ID
+    /// Calls each request of ToolRepository in turn: ToolBoxExample.exe URL TOKEN KEYWORD ID
     /// </summary>
     class Program
     {
@@ -24,36 +24,36 @@ namespace ToolBoxExample
             try
             {
                 var kit = await ToolRepository.GetAllTool(token, url);
-                Console.WriteLine("1 GetAllTool: status {0}, info {1}, Is_developer {2}", kit.status, kit.info, kit.Is_developer);
+                Console.WriteLine("GetAllTool: status {0}, info {1}, Is_developer {2}", kit.status, kit.info, kit.Is_developer);
                 Console.WriteLine("  Tools: {0}\n  Developers: {1}\n  Recommends: {2}\n  Histories: {3}",
                     Names(kit.Tools), Names(kit.Developers), Names(kit.Recommends), Names(kit.Histories));
                 Console.WriteLine("  Notices: {0}", kit.Notices == null ? "-" : string.Join(", ", kit.Notices.Select(n => n.Ad_Name)));
 
                 var own = await ToolRepository.GetTools(token, url);
-                Console.WriteLine("2 GetTools: status {0}, info {1}, Tools: {2}", own.status, own.info, Names(own.Tools));
+                Console.WriteLine("GetTools: status {0}, info {1}, Tools: {2}", own.status, own.info, Names(own.Tools));
 
                 var found = await ToolRepository.GetSearchTools(token, keyword, url);
-                Console.WriteLine("3 GetSearchTools '{0}': status {1}, info {2}, Tools: {3}", found.Keyword, found.status, found.info, Names(found.Tools));
+                Console.WriteLine("GetSearchTools '{0}': status {1}, info {2}, Tools: {3}", found.Keyword, found.status, found.info, Names(found.Tools));
 
                 var num = await ToolRepository.GetToolNum(token, url);
                 var check = await ToolRepository.GetNewNum(token, url);
-                Console.WriteLine("4 GetToolNum: status {0}, new tools {1}, message {2}; GetNewNum: status {3}, info {4}",
+                Console.WriteLine("GetToolNum: status {0}, new tools {1}, message {2}; GetNewNum: status {3}, info {4}",
                     num.status, num.info, num.Message, check.status, check.info);
 
                 var details = await ToolRepository.GetToolDetails(id, url);
-                Console.WriteLine("5 GetToolDetails {0}: status {1}, info {2}, {3} {4} ({5}), {6}, by {7} on {8}, {9} downloads, {10}",
+                Console.WriteLine("GetToolDetails {0}: status {1}, info {2}, {3} {4} ({5}), {6}, by {7} on {8}, {9} downloads, {10}",
                     id, details.status, details.info, details.TID, details.Name, details.Category, details.Version,
                     details.UploadUser, details.UploadDate, details.DownNum, details.Size);
 
                 var client = await ToolRepository.GetClientToken(token, url);
-                Console.WriteLine("6 GetClientToken: status {0}, authCode {1}", client.status, client.authCode);
+                Console.WriteLine("GetClientToken: status {0}, authCode {1}", client.status, client.authCode);
 
                 var sent = await ToolRepository.SendError(token, "ToolBoxExample test report", url);
-                Console.WriteLine("7 SendError: status {0}, authCode {1}, info {2}", sent.status, sent.authCode, sent.info);
+                Console.WriteLine("SendError: status {0}, authCode {1}, info {2}", sent.status, sent.authCode, sent.info);
 
                 string usingId = (own.Tools?.FirstOrDefault(t => t.TID.ToString() == id)?.UsingId ?? 0).ToString();
                 var use = await ToolRepository.GetErrorInfo(token, usingId, id, url);
-                Console.WriteLine("8 GetErrorInfo: status {0}, ToolID {1}, info {2}", use.status, use.ToolID, use.info);
+                Console.WriteLine("GetErrorInfo: status {0}, ToolID {1}, info {2}", use.status, use.ToolID, use.info);
                 return 0;
             }
             catch (Exception e)
